@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
+using AutoMate;
 
 namespace DBUpgrade
 {
@@ -27,6 +28,8 @@ namespace DBUpgrade
 
             v2Path = System.IO.Path.Combine(basePath, "Auto-Mate");
             v3Path = System.IO.Path.Combine(basePath, "Auto-Mate Std 3.0");
+            // The entities' dbConnection names the database in this folder.
+            AppDomain.CurrentDomain.SetData("DataDirectory", v3Path);
             // The v3 folder is created here so the template copy has a target. The v2 folder is
             // only read, never created.
             if (System.IO.Directory.Exists(v3Path) == false)
