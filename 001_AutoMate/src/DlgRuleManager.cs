@@ -451,7 +451,7 @@ namespace AutoMate
         int popupcount = 0;
         foreach (AlertItem alert in rulEng.AlertMessages)
         {
-          PopupNotifier pop = new PopupNotifier();
+          PopupNotifier.PopupNotifier pop = new PopupNotifier.PopupNotifier();
           pop.AnimationDelay = 10;
           pop.OpacityMax = 0.9;
           pop.ShowDelay = 5000;

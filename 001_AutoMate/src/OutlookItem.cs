@@ -45,7 +45,7 @@ namespace AutoMate
             this._rdomail = this._rdoSession.GetMessageFromID(this.EntryID, olitemFolder.StoreID, MAPITypes.MAPI_BEST_ACCESS);
             // The folder is only needed for its StoreID and is released at once; the item itself
             // stays referenced until Dispose.
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(olitemFolder);
+            Marshal.ReleaseComObject(olitemFolder);
 
             if(m_item is MailItem) this._mailitem = (MailItem)m_item;            
         }
@@ -69,9 +69,9 @@ namespace AutoMate
         {        
           // Each wrapper is released once; _mailitem and m_item can be the same object, so once
           // this has run neither field may be used again.
-          if (this._mailitem != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(this._mailitem);
-          if (this._rdomail != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(this._rdomail);
-          System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_item);
+          if (this._mailitem != null) Marshal.ReleaseComObject(this._mailitem);
+          if (this._rdomail != null) Marshal.ReleaseComObject(this._rdomail);
+          Marshal.ReleaseComObject(this.m_item);
         }
 
     public void Display(Object modal, Object hwnd)
@@ -113,7 +113,7 @@ namespace AutoMate
         finally
         {
             // The forward copy is released whether or not Send succeeded.
-            if (rdomailItem != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(rdomailItem);
+            if (rdomailItem != null) Marshal.ReleaseComObject(rdomailItem);
         }
         return res;
 
@@ -125,7 +125,7 @@ namespace AutoMate
       // The move goes through Redemption, and null is always returned because no moved item is
       // handed back.
       this._rdomail.Move(folder);
-      System.Runtime.InteropServices.Marshal.ReleaseComObject(folder);
+      Marshal.ReleaseComObject(folder);
         return null;
     }
 
@@ -481,17 +481,17 @@ namespace AutoMate
     {
         // All late-bound reads pass the shared empty argument array, so only parameterless
         // properties can be read this way.
-        return m_type.InvokeMember(propertyName, BindingFlags.GetField | BindingFlags.GetProperty  | BindingFlags.Public, null, m_item, m_args);
+        return m_type.InvokeMember(propertyName, BindingFlags.GetField | BindingFlags.GetProperty | BindingFlags.Public | BindingFlags.Instance, null, m_item, m_args);
     }
 
     private void SetPropValue(string propertyName, object[] args)
     {
-        this.m_type.InvokeMember(propertyName, BindingFlags.SetField | BindingFlags.SetProperty | BindingFlags.Public, null, m_item, args);
+        this.m_type.InvokeMember(propertyName, BindingFlags.SetField | BindingFlags.SetProperty | BindingFlags.Public | BindingFlags.Instance, null, m_item, args);
     }
 
     private object CallMethod(string methodName, object[] args)
     {
-        return this.m_type.InvokeMember(methodName, BindingFlags.InvokeMethod | BindingFlags.Public, null, m_item, args);
+        return this.m_type.InvokeMember(methodName, BindingFlags.InvokeMethod | BindingFlags.Public | BindingFlags.Instance, null, m_item, args);
     }
 
     #endregion
