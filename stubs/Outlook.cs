@@ -135,9 +135,12 @@ namespace Interop.Outlook
 				form.AcceptButton = ok;
 				form.CancelButton = cancel;
 				form.StartPosition = FormStartPosition.CenterScreen;
-				if (form.ShowDialog() != DialogResult.OK || tree.SelectedNode == null)
+				// The choice is kept as it is made: the tree forgets it once the window closes.
+				MailStore.Folder picked = null;
+				tree.AfterSelect += delegate { picked = (MailStore.Folder)tree.SelectedNode.Tag; };
+				if (form.ShowDialog() != DialogResult.OK || picked == null)
 					return null;
-				return new OutlookFolder(this, (MailStore.Folder)tree.SelectedNode.Tag);
+				return new OutlookFolder(this, picked);
 			}
 		}
 
