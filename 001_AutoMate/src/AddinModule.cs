@@ -106,7 +106,7 @@ namespace AutoMate
             string dbFile = Path.Combine(dbPath, "auto-mate.db3");
             if (!File.Exists(dbFile))
             {
-                File.Copy(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "_auto-mate.db3"), dbFile);
+                File.Copy(Path.Combine(Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath), "_auto-mate.db3"), dbFile);
             }
             this.LoadOptions();
 

@@ -481,7 +481,7 @@ namespace AutoMate
     private void btnHelp_Click(object sender, EventArgs e)
     {
       string codeBase = Assembly.GetExecutingAssembly().CodeBase;
-      FileInfo info = new FileInfo(codeBase.Replace("file:///", String.Empty));
+      FileInfo info = new FileInfo(new Uri(codeBase).LocalPath);
       string adxpath = info.Directory.FullName;
 
       if (File.Exists(Path.Combine(adxpath, "AutoMateStd.chm")))

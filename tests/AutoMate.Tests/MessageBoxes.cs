@@ -8,7 +8,8 @@ namespace AutoMate.Tests
     /// <summary>Runs code that may show message boxes, closes each one and returns their texts.</summary>
     static class MessageBoxes
     {
-        public static List<string> Closed(Action action)
+        /// <summary>Each message box is answered with the given button, or just closed.</summary>
+        public static List<string> Closed(Action action, DialogResult answer = DialogResult.None)
         {
             List<string> texts = new List<string>();
             Timer timer = new Timer { Interval = 100 };
@@ -20,7 +21,12 @@ namespace AutoMate.Tests
                     if (text != null && form.Visible)
                     {
                         texts.Add((string)text.GetValue(form));
-                        form.Close();
+                        Button[] buttons = (Button[])form.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                        Button button = Array.Find(buttons, b => b != null && b.Text.Replace("&", "") == answer.ToString());
+                        if (button != null)
+                            button.PerformClick();
+                        else
+                            form.Close();
                     }
                 }
             };
