@@ -73,5 +73,86 @@ namespace AutoMate.Tests
                 Assert.Equal(2, SavedRules().Count);
             }
         }
+    
+        [Fact]
+        public void NewRuleFromTheDialogsAndEmptyRulePromptOnce()
+        {
+            using (TestHost host = new TestHost())
+            {
+                Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Quaroro Software\\Auto-Mate Std 3.0").DeleteValue("WarnEmptyRule", false);
+                string newsletters = host.Folder("Newsletters").EntryID;
+                Dialogs.Answer<DlgRuleManager>(host.Module.btnRuleManager.PerformClick, mgr =>
+                {
+                    Dialogs.Answer<DlgRuleProperties>(() => Dialogs.Click(mgr, "btnNew_Click"), dlg =>
+                    {
+                        Dialogs.Type(dlg, "txtRuleName", "News");
+                        Dialogs.Tab(dlg, 1);
+                        Dialogs.Answer<Form>(() => Dialogs.Click(dlg, "btnFrom_Click"), book =>
+                        {
+                            ((CheckedListBox)book.Controls[0]).SetItemChecked(0, true);
+                            book.AcceptButton.PerformClick();
+                        }, "Choose a Contact");
+                        Dialogs.Get<TextBox>(dlg, "txtFrom").Focus();
+                        Dialogs.Type(dlg, "txtSubject", "\"weekly news\" letter");
+                        Dialogs.Answer<DlgCategories>(() => Dialogs.Click(dlg, "btnCategory_Click"), cat =>
+                        {
+                            Dialogs.Get<TextBox>(cat, "txtNew").Text = "Reading";
+                            Dialogs.Click(cat, "btnAdd_Click");
+                            Dialogs.Click(cat, "btnOK_Click");
+                        });
+                        Dialogs.Tab(dlg, 2);
+                        Dialogs.Check(dlg, "chkMoveTo", true);
+                        Dialogs.PickFolder(() => Dialogs.Click(dlg, "btnMoveFolder_Click"), newsletters);
+                        Assert.Equal("Newsletters", Dialogs.Get<TextBox>(dlg, "txtMoveFolder").Text);
+                        Dialogs.Click(dlg, "btnAddUpdate_Click");
+                    });
+
+                    // A rule with an action and no condition acts on every message: the prompt
+                    // comes once, then "don't show again" holds.
+                    for (int i = 0; i < 2; i++)
+                    {
+                        bool prompted = false;
+                        Dialogs.Answer<DlgRuleProperties>(() => Dialogs.Click(mgr, "btnNew_Click"), dlg =>
+                        {
+                            Dialogs.Type(dlg, "txtRuleName", "All " + i);
+                            Dialogs.Tab(dlg, 2);
+                            Dialogs.Check(dlg, "chkMoveTo", true);
+                            Dialogs.PickFolder(() => Dialogs.Click(dlg, "btnMoveFolder_Click"), newsletters);
+                            Timer answer = new Timer { Interval = 300 };
+                            answer.Tick += delegate
+                            {
+                                foreach (Form f in Application.OpenForms)
+                                {
+                                    if (f is DlgCustomPrompt && f.Visible)
+                                    {
+                                        answer.Stop();
+                                        prompted = true;
+                                        Dialogs.Get<CheckBox>(f, "chkDisable").Checked = true;
+                                        Dialogs.Click(f, "btnOK_Click");
+                                        return;
+                                    }
+                                }
+                            };
+                            answer.Start();
+                            Dialogs.Click(dlg, "btnAddUpdate_Click");
+                            answer.Dispose();
+                        });
+                        Assert.Equal(i == 0, prompted);
+                    }
+                    Dialogs.Click(mgr, "btnOK_Click");
+                });
+
+                Rules rule = new Rules();
+                rule.Where.RuleName.Value = "News";
+                Assert.True(rule.Query.Load());
+                Assert.Equal("news@x.com", rule.FromAddress);
+                Assert.Equal("\"weekly news\" letter", rule.Subject);
+                Assert.Equal("Reading", rule.Category);
+                Assert.True(rule.MoveAction);
+                Assert.Equal(newsletters, rule.EntryIDMove);
+                Assert.Equal(0, rule.RuleType);
+                Assert.Equal(3, SavedRules().Count);
+            }
+        }
     }
 }

@@ -40,7 +40,25 @@ namespace AutoMate.Tests
                 if (form.Visible)
                     form.Close();
             };
+            // A message box that nothing answers within seconds is closed, and fails the test.
+            Timer guard = new Timer { Interval = 3000 };
+            List<string> unexpected = new List<string>();
+            Form waiting = null;
+            guard.Tick += delegate
+            {
+                Form box = null;
+                foreach (Form f in Application.OpenForms)
+                    if (f.Visible && f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) != null)
+                        box = f;
+                if (box != null && box == waiting)
+                {
+                    unexpected.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    box.Close();
+                }
+                waiting = box;
+            };
             timer.Start();
+            guard.Start();
             try
             {
                 open();
@@ -48,7 +66,10 @@ namespace AutoMate.Tests
             finally
             {
                 timer.Dispose();
+                guard.Dispose();
             }
+            if (unexpected.Count > 0)
+                throw new InvalidOperationException("Unanswered message: " + string.Join(" / ", unexpected));
             if (error != null)
                 throw new TargetInvocationException(error);
             Assert(seen != null, typeof(T).Name + " was not shown");
@@ -97,6 +118,13 @@ namespace AutoMate.Tests
                 tree.SelectedNode = tree.Nodes.Find(entryID, true)[0];
                 f.AcceptButton.PerformClick();
             }, "Select Folder");
+        }
+
+        /// <summary>Shows a tab of the dialog, which makes its controls and their bindings.</summary>
+        public static void Tab(object form, int index)
+        {
+            Get<TabControl>(form, "tabControl1").SelectedIndex = index;
+            Application.DoEvents();
         }
 
         public static void Select(ListView list, int index)
