@@ -154,5 +154,151 @@ namespace AutoMate.Tests
                 Assert.Equal(3, SavedRules().Count);
             }
         }
+    
+        [Fact]
+        public void PreviewListsAndRunMovesCopiesAndAlerts()
+        {
+            using (TestHost host = new TestHost())
+            {
+                host.Mail("Inbox", "Ann News", "Weekly");
+                host.Mail("Inbox", "Carol", "Lunch?");
+                host.Rule("News", 0, r =>
+                {
+                    r.FromAddress = "ann.news@x.com";
+                    r.MoveAction = true;
+                    r.EntryIDMove = host.Folder("Newsletters").EntryID;
+                    r.StoreIDMove = host.Store.StoreID;
+                    r.CopyAction = true;
+                    r.EntryIDCopy = host.Folder("Reports").EntryID;
+                    r.StoreIDCopy = host.Store.StoreID;
+                    r.AlertAction = true;
+                    r.AlertMessage = "News filed";
+                });
+                Dialogs.Answer<DlgRuleManager>(host.Module.btnRuleManager.PerformClick, mgr =>
+                {
+                    Dialogs.Select(Dialogs.Get<ListView>(mgr, "lstRules"), 0);
+                    Dialogs.Answer<DlgPreview>(() => Dialogs.Click(mgr, "btnPreview_Click"), preview =>
+                    {
+                        ListView items = Dialogs.Get<ListView>(preview, "lstItems");
+                        Assert.Equal(1, items.Items.Count);
+                        Assert.Equal(new[] { "ann.news@x.com", "me@x.com", "Weekly" },
+                            new[] { items.Items[0].Text, items.Items[0].SubItems[1].Text, items.Items[0].SubItems[2].Text });
+                    });
+                    Assert.Equal(new[] { "Weekly", "Lunch?" }, host.Subjects("Inbox"));
+
+                    Dialogs.Click(mgr, "btnRun_Click");
+                    Assert.False(host.Module.RulesExecuting);
+                    Dialogs.Click(mgr, "btnOK_Click");
+                });
+                Assert.Equal(new[] { "Lunch?" }, host.Subjects("Inbox"));
+                Assert.Equal(new[] { "Weekly" }, host.Subjects("Newsletters"));
+                Assert.Equal(new[] { "Weekly" }, host.Subjects("Reports"));
+                PopupNotifier.PopupNotifier pop = null;
+                foreach (Form f in Application.OpenForms)
+                    pop = f as PopupNotifier.PopupNotifier ?? pop;
+                Assert.Equal("News", pop.TitleText);
+                Assert.Equal("News filed", pop.ContentText);
+                pop.Close();
+            }
+        }
+
+        [Fact]
+        public void SmartAddMakesARuleFromTheSelectedMessage()
+        {
+            using (TestHost host = new TestHost())
+            {
+                host.Select(host.Mail("Inbox", "Carol", "Lunch?", m => m.UnRead = false));
+                // Continue on the Smart Add dialog opens the rule dialog, filled from the message.
+                Dialogs.Answer<DlgRuleProperties>(() => Dialogs.Answer<DlgSmartAdd>(host.Module.btnSmartAdd.PerformClick, add =>
+                {
+                    Assert.Equal("carol@x.com", Dialogs.Get<Label>(add, "lblFrom").Text);
+                    Assert.Equal("Read", Dialogs.Get<Label>(add, "lblStatus").Text);
+                    Dialogs.Click(add, "btnContinue_Click");
+                }), dlg =>
+                {
+                    Dialogs.Tab(dlg, 2);
+                    Dialogs.Check(dlg, "chkMoveTo", true);
+                    Dialogs.PickFolder(() => Dialogs.Click(dlg, "btnMoveFolder_Click"), host.Folder("Projects").EntryID);
+                    Dialogs.Click(dlg, "btnAddUpdate_Click");
+                });
+                Rules rule = new Rules();
+                Assert.True(rule.LoadAll());
+                Assert.Equal("Lunch?", rule.RuleName);
+                Assert.Equal("carol@x.com", rule.FromAddress);
+                Assert.Equal(0, rule.RuleType);
+                Assert.Equal(host.Folder("Projects").EntryID, rule.EntryIDMove);
+            }
+        }
+
+        static void Next(DlgSetupWizard wizard)
+        {
+            Dialogs.Get<Button>(Dialogs.Get<Gui.Wizard.Wizard>(wizard, "wizard"), "_next").PerformClick();
+        }
+
+        [Fact]
+        public void SetupWizardMakesFoldersAndRulesByAgeAndByPerson()
+        {
+            using (TestHost host = new TestHost())
+            {
+                string projects = host.Folder("Projects").EntryID;
+                Dialogs.Answer<DlgSetupWizard>(host.Module.btnSetupWizard.PerformClick, wizard =>
+                {
+                    Next(wizard);
+                    CheckedListBox ages = Dialogs.Get<CheckedListBox>(wizard, "lstTime");
+                    for (int i = 2; i < ages.Items.Count; i++)
+                        ages.SetItemChecked(i, false);
+                    Next(wizard);
+                    Dialogs.PickFolder(() => Dialogs.Click(wizard, "btnParentFolder_Click"), projects);
+                    Next(wizard);
+                    Assert.Equal(2, Dialogs.Get<ListView>(wizard, "lstRulesFolders").Items.Count);
+                    Assert.Equal(new[] { "Your Folders and Rules have been configured." }, MessageBoxes.Closed(() => Next(wizard)));
+                });
+                Assert.Equal(new[] { "Reports", "1-Yesterday", "2-Two days Ago" }, host.Folder("Projects").Folders.ConvertAll(f => f.Name));
+                Rules rule = new Rules();
+                rule.LoadAll();
+                Assert.Equal(new object[] { "1-Yesterday", 5, 5, host.Folder("Inbox").EntryID, host.Folder("Projects").Folders[1].EntryID },
+                    new object[] { rule.RuleName, rule.RuleType, rule.MsgAgeID, rule.SrcEntryID, rule.EntryIDMove });
+                rule.MoveNext();
+                Assert.Equal(new object[] { 6, host.Folder("Projects").Folders[1].EntryID, host.Folder("Projects").Folders[2].EntryID },
+                    new object[] { rule.MsgAgeID, rule.SrcEntryID, rule.EntryIDMove });
+
+                Dialogs.Answer<DlgSetupWizard>(host.Module.btnSetupWizard.PerformClick, wizard =>
+                {
+                    Dialogs.Get<RadioButton>(wizard, "rbPerson").Checked = true;
+                    Next(wizard);
+                    Dialogs.Get<ComboBox>(wizard, "cmbAddressBook").SelectedIndex = 0;
+                    CheckedListBox people = Dialogs.Get<CheckedListBox>(wizard, "lstPeople");
+                    Assert.Equal(2, people.Items.Count);
+                    Next(wizard);
+                    Dialogs.PickFolder(() => Dialogs.Click(wizard, "btnParentFolder_Click"), projects);
+                    Next(wizard);
+                    MessageBoxes.Closed(() => Next(wizard));
+                });
+                Rules people2 = new Rules();
+                people2.Where.RuleType.Value = 2;
+                people2.Query.Load();
+                Assert.Equal(2, people2.RowCount);
+                Assert.Equal("news@x.com", people2.FromAddress);
+                people2.MoveNext();
+                Assert.Equal("Bob Boss", people2.FromAddress);
+            }
+        }
+
+        [Fact]
+        public void OptionsAreSavedAndReadBack()
+        {
+            using (TestHost host = new TestHost())
+            {
+                Assert.False(host.Module.Options.ManualRules);
+                Dialogs.Answer<DlgOptions>(host.Module.btnOptions.PerformClick, dlg =>
+                {
+                    Dialogs.Check(dlg, "chkManual", true);
+                    Dialogs.Get<ComboBox>(dlg, "cmbSetMsgAge").SelectedIndex = 2;
+                    Dialogs.Click(dlg, "btnOK_Click");
+                });
+                Assert.True(host.Module.Options.ManualRules);
+                Assert.Equal(1, host.Module.Options.RuleSetAge);
+            }
+        }
     }
 }
