@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Reflection;
 using AddinExpress.MSO;
+using MyGeneration.dOOdads.sqlite;
 using Outlook = Interop.Outlook;
 using Redemption;
 
@@ -20,11 +21,15 @@ namespace AutoMate
         private Options _options;
         private bool _rulesExecuting;
         private bool _rfRulesActive;
+        private bool _paused;
+        private OutlookFolderEvents _inboxEvents;
+        private OutlookFolderEvents _sentEvents;
 
         public ADXCommandBarButton btnRuleManager = new ADXCommandBarButton();
         public ADXCommandBarButton btnSmartAdd = new ADXCommandBarButton();
         public ADXCommandBarButton btnSetupWizard = new ADXCommandBarButton();
         public ADXCommandBarButton btnOptions = new ADXCommandBarButton();
+        public ADXCommandBarButton btnPause = new ADXCommandBarButton();
 
         public AddinModule()
         {
@@ -32,11 +37,13 @@ namespace AutoMate
             this.btnSmartAdd.Caption = "Smart Add";
             this.btnSetupWizard.Caption = "Setup Wizard";
             this.btnOptions.Caption = "Options";
+            this.btnPause.Caption = "Pause / Resume Rules";
             this.btnRuleManager.Click += new ADXClick_EventHandler(this.btnRuleManager_Click);
             this.btnSmartAdd.Click += new ADXClick_EventHandler(this.btnSmartAdd_Click);
             this.btnSetupWizard.Click += new ADXClick_EventHandler(this.btnSetupWizard_Click);
             this.btnOptions.Click += new ADXClick_EventHandler(this.btnOptions_Click);
-            this.CommandBarButtons.AddRange(new ADXCommandBarButton[] { this.btnRuleManager, this.btnSmartAdd, this.btnSetupWizard, this.btnOptions });
+            this.btnPause.Click += new ADXClick_EventHandler(this.btnPause_Click);
+            this.CommandBarButtons.AddRange(new ADXCommandBarButton[] { this.btnRuleManager, this.btnSmartAdd, this.btnSetupWizard, this.btnOptions, this.btnPause });
             this.AddinStartupComplete += new EventHandler(this.AddinModule_AddinStartupComplete);
             this.AddinBeginShutdown += new EventHandler(this.AddinModule_AddinBeginShutdown);
         }
@@ -89,6 +96,11 @@ namespace AutoMate
             get { return this._rfRulesActive; }
             set { this._rfRulesActive = value; }
         }
+
+        public bool Paused
+        {
+            get { return this._paused; }
+        }
         #endregion
 
         /// <summary>
@@ -114,8 +126,98 @@ namespace AutoMate
             this._rdoSession.MAPIOBJECT = this.OutlookApp.Session.MAPIOBJECT;
             this._mapiUtils = new MAPIUtils();
             this._mapiUtils.MAPIOBJECT = this.OutlookApp.Session.MAPIOBJECT;
-            this._inboxFolder = this.OutlookApp.GetNamespace("MAPI").GetDefaultFolder(Outlook.OlDefaultFolders.olFolderInbox);
+            Outlook._NameSpace ns = this.OutlookApp.GetNamespace("MAPI");
+            this._inboxFolder = ns.GetDefaultFolder(Outlook.OlDefaultFolders.olFolderInbox);
             this._logger.Info("Add-in started");
+
+            // New items run the Inbox rules (types 0 and 2) or the Sent Items rules (1 and 2).
+            this._inboxEvents = new OutlookFolderEvents(this);
+            this._inboxEvents.RuleSet = new RuleSet("0,2", RuleEngine.ScanFolderType.reScanFolderInbox, 0);
+            this._inboxEvents.ConnectTo(this._inboxFolder);
+            this._sentEvents = new OutlookFolderEvents(this);
+            this._sentEvents.RuleSet = new RuleSet("1,2", RuleEngine.ScanFolderType.reScanFolderSentItems, 0);
+            this._sentEvents.ConnectTo(ns.GetDefaultFolder(Outlook.OlDefaultFolders.olFolderSentMail));
+
+            this._paused = this._options.OnStartPause;
+            if (this._options.OnStartRunAll)
+            {
+                this.RunRules(new RuleSet("0,1,2,5", RuleEngine.ScanFolderType.reScanFolderCustom, 0));
+            }
+        }
+
+        /// <summary>
+        /// An automatic run of the active rules of the set's types, in SortID order, unless rules
+        /// run manually only, the add-in is paused, a run is going on, or rules run only while the
+        /// host window is minimized and it is not. A custom scan runs each rule over its own folder,
+        /// a type 2 rule over the Inbox and Sent Items, as the Rule Manager does.
+        /// </summary>
+        internal void RunRules(RuleSet ruleset)
+        {
+            if (this._options.ManualRules || this._paused || this._rulesExecuting)
+                return;
+            if (this._options.RunMinimized && this.OutlookApp.ActiveExplorer().WindowState != Outlook.OlWindowState.olMinimized)
+                return;
+
+            Rules rules = new Rules();
+            rules.Where.RuleType.Value = ruleset.RuleTypes;
+            rules.Where.RuleType.Operator = WhereParameter.Operand.In;
+            rules.Where.Active.Value = true;
+            rules.Where.Active.Conjuction = WhereParameter.Conj.And;
+            rules.Query.AddOrderBy("SortID", WhereParameter.Dir.ASC);
+            if (!rules.Query.Load())
+                return;
+
+            this._rulesExecuting = true;
+            DlgStatus dlgStatus = null;
+            RuleEngine rulEng = new RuleEngine(this);
+            try
+            {
+                if (this._options.DisplayProgress)
+                {
+                    dlgStatus = new DlgStatus();
+                    dlgStatus.Total = rules.RowCount;
+                    dlgStatus.Show();
+                }
+                int i = 1;
+                do
+                {
+                    if (dlgStatus != null)
+                    {
+                        dlgStatus.RuleName = rules.RuleName;
+                        dlgStatus.Percent = i++;
+                        System.Windows.Forms.Application.DoEvents();
+                        if (dlgStatus.Cancelled)
+                            break;
+                    }
+                    bool both = (ruleset.ScanFolderType == RuleEngine.ScanFolderType.reScanFolderCustom && rules.RuleType == 2);
+                    rulEng.ScanFolder = both ? RuleEngine.ScanFolderType.reScanFolderInbox : ruleset.ScanFolderType;
+                    if (!rulEng.Execute(rules, false))
+                        break;
+                    rulEng.ScanFolder = RuleEngine.ScanFolderType.reScanFolderSentItems;
+                    if (both && !rulEng.Execute(rules, false))
+                        break;
+                } while (rules.MoveNext());
+
+                int popupcount = 0;
+                foreach (AlertItem alert in rulEng.AlertMessages)
+                {
+                    PopupNotifier.PopupNotifier pop = new PopupNotifier.PopupNotifier();
+                    pop.TitleText = alert.RuleName;
+                    pop.ContentText = alert.CustomMessage;
+                    pop.Popup(popupcount++);
+                }
+            }
+            catch (Exception er)
+            {
+                this._logger.Error("RunRules: " + er.Message);
+            }
+            finally
+            {
+                if (dlgStatus != null)
+                    dlgStatus.Dispose();
+                rulEng.Dispose();
+                this._rulesExecuting = false;
+            }
         }
 
         private void AddinModule_AddinBeginShutdown(object sender, EventArgs e)
@@ -152,6 +254,11 @@ namespace AutoMate
         {
             using (DlgSetupWizard dlg = new DlgSetupWizard(this))
                 dlg.ShowDialog();
+        }
+
+        private void btnPause_Click(object sender)
+        {
+            this._paused = !this._paused;
         }
 
         private void btnOptions_Click(object sender)

@@ -18,11 +18,16 @@ namespace AutoMate
         }
 
         /// <summary>
-        /// The handlers are left empty, so folder adds, changes and removals are received but do
-        /// nothing.
+        /// The rules that a new item in this folder runs.
+        /// </summary>
+        internal RuleSet RuleSet;
+
+        /// <summary>
+        /// A new item runs the folder's rules; changes and removals do nothing.
         /// </summary>
         public override void ProcessItemAdd(object item)
         {
+            this._module.RunRules(this.RuleSet);
         }
 
         public override void ProcessItemChange(object item)

@@ -18,7 +18,11 @@ namespace AutoMate.Tests
         public readonly TestExplorer Explorer = new TestExplorer();
         public readonly string DataFolder;
 
-        public TestHost()
+        /// <summary>
+        /// Without start, the database is laid down from the template first, so rules and options
+        /// can be set before Start.
+        /// </summary>
+        public TestHost(bool start = true)
         {
             Store.Root.Name = "Mailbox";
             Store.Root.EntryID = Store.NewID();
@@ -34,7 +38,27 @@ namespace AutoMate.Tests
             DataFolder = Path.Combine(appData, "Quaroro Software", "Auto-Mate Std 3.0");
             App = new OutlookApplication(Store);
             App.Explorer = Explorer;
+            if (start)
+            {
+                Start();
+                return;
+            }
+            Directory.CreateDirectory(DataFolder);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "_auto-mate.db3"), Path.Combine(DataFolder, "auto-mate.db3"));
+            AppDomain.CurrentDomain.SetData("DataDirectory", DataFolder);
+        }
+
+        public void Start()
+        {
             Module.OnConnection(App);
+        }
+
+        public void SetOptions(Action<Options> set)
+        {
+            Options options = new Options();
+            options.LoadByPrimaryKey(1);
+            set(options);
+            options.Save();
         }
 
         public void Dispose()
