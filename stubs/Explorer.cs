@@ -1,6 +1,6 @@
 // Part of the host stand-in: the mail client's main window (its explorer): the folder tree, the
-// selected folder's messages, and the add-in's toolbar buttons. The selected messages are the
-// Selection.
+// selected folder's messages, Send/Receive (MailStore.Store.Receive) and the add-in's toolbar
+// buttons. The selected messages are the Selection.
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -23,6 +23,7 @@ namespace Interop.Outlook
 			Height = 500;
 
 			ToolStrip toolbar = new ToolStrip();
+			toolbar.Items.Add("Send/Receive", null, delegate { _ns.Store.Receive(); });
 			foreach (ADXCommandBarButton button in module.CommandBarButtons)
 			{
 				ADXCommandBarButton b = button;

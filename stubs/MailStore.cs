@@ -230,6 +230,23 @@ namespace MailStore
 			return copy;
 		}
 
+		/// <summary>
+		/// Delivers new mail, as a server would: the messages of the file beside the store named
+		/// like it with ".incoming" added (an ArrayOfItem) go into the Inbox, and the file goes.
+		/// </summary>
+		public void Receive()
+		{
+			string incoming = FileName + ".incoming";
+			if (FileName == null || !File.Exists(incoming))
+				return;
+			List<Item> items;
+			using (StreamReader reader = new StreamReader(incoming))
+				items = (List<Item>)new XmlSerializer(typeof(List<Item>)).Deserialize(reader);
+			File.Delete(incoming);
+			foreach (Item item in items)
+				Add(DefaultFolder("Inbox"), item);
+		}
+
 		public void Changed(Item item)
 		{
 			Save();

@@ -199,14 +199,14 @@ namespace AutoMate
                 throw new Exception(ex.Message);
             }
 
-            // Hides rather than closes, so the caller can still read Cancelled.
-            this.Visible = false;
+            // Closing a modal form does not dispose it, so the caller can still read Cancelled.
+            this.Close();
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
             _cancelled = true;
-            this.Visible = false;
+            this.Close();
         }
     }
 }

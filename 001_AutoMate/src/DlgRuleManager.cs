@@ -98,9 +98,8 @@ namespace AutoMate
         this.btnApply_Click(sender, e);
       }
 
-      // Hiding the form does not close it, so FormClosing and its unsaved-changes prompt are not
-      // raised here.
-      this.Visible = false;
+      // Apply has run, so FormClosing finds nothing unsaved and does not prompt.
+      this.Close();
     }
 
     private void btnCancel_Click(object sender, EventArgs e)

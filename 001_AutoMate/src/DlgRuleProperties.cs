@@ -1108,9 +1108,10 @@ namespace AutoMate
 			if(updateRule())
 			{
 				_cancelled = false;
-				// Hiding the form ends ShowDialog. _cancelled is cleared only after a successful
-				// save.
-				this.Visible = false;
+				// Closing ends ShowDialog without disposing the form, and leaves the caller's window
+				// usable (under Mono a hidden modal form keeps blocking it). _cancelled is cleared
+				// only after a successful save.
+				this.Close();
 			}
 		}
 

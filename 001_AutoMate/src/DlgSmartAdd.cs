@@ -875,15 +875,15 @@ namespace AutoMate
         private void btnContinue_Click(object sender, EventArgs e)
         {
             _cancelled = false;
-            // The outcome goes through Cancelled rather than DialogResult. Hiding ends the modal
+            // The outcome goes through Cancelled rather than DialogResult. Closing ends the modal
             // dialog without disposing the form, so the caller can still read the property.
-            this.Visible = false;
+            this.Close();
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
             _cancelled = true;
-            this.Visible = false;
+            this.Close();
         }
     }
 }
