@@ -121,8 +121,17 @@ namespace MailStore
 			string id;
 			do
 				id = (++_nextId).ToString("X8");
-			while (FindFolder(id, Root) != null || FindItem(id) != null);
+			while (Folders().Exists(f => f.EntryID == id) || FindItem(id) != null);
 			return id;
+		}
+
+		/// <summary>Every folder of the store, the root first.</summary>
+		private List<Folder> Folders()
+		{
+			List<Folder> all = new List<Folder> { Root };
+			for (int i = 0; i < all.Count; i++)
+				all.AddRange(all[i].Folders);
+			return all;
 		}
 
 		public Folder DefaultFolder(string name)
@@ -132,55 +141,27 @@ namespace MailStore
 
 		public Folder FindFolder(string entryID)
 		{
-			Folder folder = FindFolder(entryID, Root);
+			Folder folder = Folders().Find(f => f.EntryID == entryID);
 			if (folder == null)
 				throw new ArgumentException("No folder with the entry id " + entryID);
 			return folder;
 		}
 
-		private static Folder FindFolder(string entryID, Folder folder)
-		{
-			if (folder.EntryID == entryID)
-				return folder;
-			foreach (Folder child in folder.Folders)
-			{
-				Folder found = FindFolder(entryID, child);
-				if (found != null)
-					return found;
-			}
-			return null;
-		}
-
 		/// <summary>The folder that holds the item, or null.</summary>
 		public Folder FolderOf(Item item)
 		{
-			return FolderOf(item, Root);
-		}
-
-		private static Folder FolderOf(Item item, Folder folder)
-		{
-			if (folder.Items.Contains(item))
-				return folder;
-			foreach (Folder child in folder.Folders)
-			{
-				Folder found = FolderOf(item, child);
-				if (found != null)
-					return found;
-			}
-			return null;
+			return Folders().Find(f => f.Items.Contains(item));
 		}
 
 		public Item FindItem(string entryID)
 		{
-			return FindItem(entryID, Root);
-		}
-
-		private static Item FindItem(string entryID, Folder folder)
-		{
-			Item item = folder.Items.Find(i => i.EntryID == entryID);
-			foreach (Folder child in folder.Folders)
-				item = item ?? FindItem(entryID, child);
-			return item;
+			foreach (Folder folder in Folders())
+			{
+				Item item = folder.Items.Find(i => i.EntryID == entryID);
+				if (item != null)
+					return item;
+			}
+			return null;
 		}
 
 		public Folder AddFolder(Folder parent, string name)

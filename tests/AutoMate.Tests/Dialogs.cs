@@ -48,11 +48,11 @@ namespace AutoMate.Tests
             {
                 Form box = null;
                 foreach (Form f in Application.OpenForms)
-                    if (f.Visible && f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) != null)
+                    if (MessageBoxes.TextOf(f) != null)
                         box = f;
                 if (box != null && box == waiting)
                 {
-                    unexpected.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    unexpected.Add(MessageBoxes.TextOf(box));
                     box.Close();
                 }
                 waiting = box;

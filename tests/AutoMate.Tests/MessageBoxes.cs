@@ -17,10 +17,10 @@ namespace AutoMate.Tests
             {
                 foreach (Form form in new List<Form>(GetOpenForms()))
                 {
-                    FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    if (text != null && form.Visible)
+                    string text = TextOf(form);
+                    if (text != null)
                     {
-                        texts.Add((string)text.GetValue(form));
+                        texts.Add(text);
                         Button[] buttons = (Button[])form.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
                         Button button = Array.Find(buttons, b => b != null && b.Text.Replace("&", "") == answer.ToString());
                         if (button != null)
@@ -40,6 +40,13 @@ namespace AutoMate.Tests
                 timer.Dispose();
             }
             return texts;
+        }
+
+        /// <summary>The text of a shown message box, or null for any other form.</summary>
+        public static string TextOf(Form form)
+        {
+            FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            return text != null && form.Visible ? (string)text.GetValue(form) : null;
         }
 
         static IEnumerable<Form> GetOpenForms()
