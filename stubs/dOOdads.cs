@@ -166,7 +166,7 @@ namespace MyGeneration.dOOdads.sqlite
 		protected int Getint(string columnName) { return Convert.ToInt32(_dataRow[columnName]); }
 		protected long Getlong(string columnName) { return Convert.ToInt64(_dataRow[columnName]); }
 		protected bool Getbool(string columnName) { return Convert.ToBoolean(_dataRow[columnName]); }
-		protected string Getstring(string columnName) { return (string)_dataRow[columnName]; }
+		protected string Getstring(string columnName) { return _dataRow.IsNull(columnName) ? "" : (string)_dataRow[columnName]; }
 
 		protected void Setint(string columnName, int value) { _dataRow[columnName] = value; }
 		protected void Setlong(string columnName, long value) { _dataRow[columnName] = value; }

@@ -318,7 +318,7 @@ namespace DBUpgrade
         
         public virtual string  DstEntryID
         {
-            get { return ((string)(this.currentRow["DstEntryID"])); }
+            get { return this.currentRow.IsNull("DstEntryID") ? "" : ((string)(this.currentRow["DstEntryID"])); }
             set { this.currentRow["DstEntryID"] = value; }
         }
         

@@ -57,7 +57,7 @@ namespace AutoMate.Tests
         public void ConvertsEveryV2RuleIntoTheV3Database()
         {
             MakeV2(
-                "INSERT INTO Rules VALUES (1, 'News', ' a@x.com;;b@x.com; ', '', '', 'Weekly', 3, 2, 0, 13, 'SRC', 'ST', '', '', 1, 1, 0, NULL)",
+                "INSERT INTO Rules VALUES (1, 'News', ' a@x.com;;b@x.com; ', '', '', 'Weekly', 3, 2, 0, 13, 'SRC', 'ST', NULL, NULL, 1, 1, 0, NULL)",
                 "INSERT INTO Rules VALUES (2, 'Old', '', 'boss@x.com;', '', NULL, 2, 1, 0, 8, NULL, NULL, 'DST', 'ST2', 0, 2, 102, 'report')");
             using (frmMain form = new frmMain())
             {
