@@ -19,11 +19,13 @@ namespace Interop.Outlook
 			application.Explorer = this;
 			_ns = (OutlookNameSpace)application.Session;
 			Text = "Mail";
-			Width = 800;
+			Width = 960;
 			Height = 500;
 
 			ToolStrip toolbar = new ToolStrip();
-			toolbar.Items.Add("Send/Receive", null, delegate { _ns.Store.Receive(); });
+			// Under Mono the tool strip keeps the mouse while the click runs; released, a rule run's
+			// status window gets its Cancel clicks.
+			toolbar.Items.Add("Send/Receive", null, delegate { toolbar.Capture = false; _ns.Store.Receive(); });
 			foreach (ADXCommandBarButton button in module.CommandBarButtons)
 			{
 				ADXCommandBarButton b = button;
@@ -51,6 +53,11 @@ namespace Interop.Outlook
 			_ns.Store.ItemAdd += refresh;
 			_ns.Store.ItemChange += refresh;
 			_ns.Store.ItemRemove += refresh;
+			_ns.Store.FolderAdd += delegate(MailStore.Folder folder)
+			{
+				_folders.Nodes.Find(folder.Parent.EntryID, true)[0].Nodes.Add(OutlookNameSpace.FolderNode(folder));
+				_folders.ExpandAll();
+			};
 		}
 
 		private void ShowItems()

@@ -84,6 +84,7 @@ namespace MailStore
 		public event ItemEventHandler ItemAdd;
 		public event ItemEventHandler ItemChange;
 		public event ItemEventHandler ItemRemove;
+		public event Action<Folder> FolderAdd;
 
 		public static Store Load(string fileName)
 		{
@@ -169,6 +170,8 @@ namespace MailStore
 			Folder folder = new Folder { Name = name, EntryID = NewID(), Parent = parent };
 			parent.Folders.Add(folder);
 			Save();
+			if (FolderAdd != null)
+				FolderAdd(folder);
 			return folder;
 		}
 
@@ -212,20 +215,24 @@ namespace MailStore
 		}
 
 		/// <summary>
-		/// Delivers new mail, as a server would: the messages of the file beside the store named
-		/// like it with ".incoming" added (an ArrayOfItem) go into the Inbox, and the file goes.
+		/// Sends and delivers mail, as a server would: the messages of the file beside the store
+		/// named like it with ".outgoing" added (an ArrayOfItem) go into Sent Items, those of the
+		/// one with ".incoming" into the Inbox, and the files go.
 		/// </summary>
 		public void Receive()
 		{
-			string incoming = FileName + ".incoming";
-			if (FileName == null || !File.Exists(incoming))
-				return;
-			List<Item> items;
-			using (StreamReader reader = new StreamReader(incoming))
-				items = (List<Item>)new XmlSerializer(typeof(List<Item>)).Deserialize(reader);
-			File.Delete(incoming);
-			foreach (Item item in items)
-				Add(DefaultFolder("Inbox"), item);
+			foreach (string[] box in new[] { new[] { ".outgoing", "Sent Items" }, new[] { ".incoming", "Inbox" } })
+			{
+				string file = FileName + box[0];
+				if (FileName == null || !File.Exists(file))
+					continue;
+				List<Item> items;
+				using (StreamReader reader = new StreamReader(file))
+					items = (List<Item>)new XmlSerializer(typeof(List<Item>)).Deserialize(reader);
+				File.Delete(file);
+				foreach (Item item in items)
+					Add(DefaultFolder(box[1]), item);
+			}
 		}
 
 		public void Changed(Item item)

@@ -31,7 +31,6 @@ namespace AutoMate
     {
       InitializeComponent();
       this._columnSorter = new ListViewColumnSorter();
-      this.lstRules.ListViewItemSorter = this._columnSorter;
     }
 
     public DlgRuleManager(ADXAddinModule module)
@@ -159,6 +158,7 @@ namespace AutoMate
         Rules rule = new Rules();
         rule.LoadByPrimaryKey(ruleid);
         rule.CloneCurrentRow();
+        rule.MoveNext();
         // The number counts the copies made in this dialog instance, starting at 1. Copying "Junk"
         // twice gives "Junk copy 1" and then "Junk copy 2".
         rule.RuleName = rule.RuleName + " copy " + this._dupcount.ToString();
@@ -383,6 +383,9 @@ namespace AutoMate
 
       this._addin.RulesExecuting = true;
       RuleEngine rulEng = null;
+      // Under Mono the tool strip keeps the mouse while its button's Click runs; released, the
+      // status window's Cancel gets the clicks.
+      this.tlsMain.Capture = false;
 
       try 
 	    {	        
@@ -692,7 +695,9 @@ namespace AutoMate
         this._columnSorter.Order = SortOrder.Ascending;
       }
 
-      // Perform the sort with these new sort options.
+      // Perform the sort with these new sort options. Until the first header click the list keeps
+      // the SortID order that loadRules loads.
+      this.lstRules.ListViewItemSorter = this._columnSorter;
       this.lstRules.Sort();
       // Sorting by a column changes the row order, which Apply saves as SortID.
       this.btnApply.Enabled = true;

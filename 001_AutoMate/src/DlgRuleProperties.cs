@@ -1894,6 +1894,7 @@ namespace AutoMate
 				_rule.Importance = item.Importance;
 			}
 			_rule.Status = _addin.Options.RuleSetStatus;
+			_rule.MsgAgeID = _addin.Options.RuleSetAge;
 			Outlook.MAPIFolder xfolder = item.Parent;
 			if(xfolder != null)
 			{

@@ -45,7 +45,6 @@ namespace AutoMate
             // 
             // DlgStatus
             // 
-            this.ClientSize = new System.Drawing.Size(344, 103);
             this.ControlBox = false;
             this.Controls.Add(this.lblRuleName);
             this.Controls.Add(this.prgRules);
@@ -54,6 +53,8 @@ namespace AutoMate
             this.Name = "DlgStatus";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Auto-Mate: Running Rules";
+            // Set after the caption: Mono sizes the client area for a frame without one before.
+            this.ClientSize = new System.Drawing.Size(344, 103);
             this.ResumeLayout(false);
         }
 

@@ -61,8 +61,12 @@ namespace AutoMate.Tests
                     Assert.Equal(new[] { "A-", "B-" }, SavedRules());
 
                     Dialogs.Select(list, 0);
+                    long original = (long)list.Items[0].Tag;
                     Dialogs.Click(dlg, "btnDuplicate_Click");
                     Assert.Equal(3, list.Items.Count);
+                    Rules copied = new Rules();
+                    copied.LoadByPrimaryKey(original);
+                    Assert.Equal("A", copied.RuleName);
 
                     Dialogs.Select(list, 1);
                     Assert.Equal(new[] { "Are you sure you wish to delete the selected rules?" },
@@ -74,6 +78,30 @@ namespace AutoMate.Tests
             }
         }
     
+        [Fact]
+        public void RuleManagerKeepsTheSortIdOrderPastSixteenRulesUntilAHeaderIsClicked()
+        {
+            using (TestHost host = new TestHost())
+            {
+                for (int i = 0; i < 20; i++)
+                {
+                    int sort = 20 - i;
+                    host.Rule("R" + (char)('a' + i), 0, r => r.SortID = sort);
+                }
+                Dialogs.Answer<DlgRuleManager>(host.Module.btnRuleManager.PerformClick, dlg =>
+                {
+                    ListView list = Dialogs.Get<ListView>(dlg, "lstRules");
+                    for (int i = 0; i < 20; i++)
+                        Assert.Equal("R" + (char)('t' - i), list.Items[i].Text);
+                    typeof(DlgRuleManager).GetMethod("lstRules_ColumnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(dlg, new object[] { list, new ColumnClickEventArgs(0) });
+                    Dialogs.Click(dlg, "btnApply_Click");
+                });
+                Assert.Equal("Ra+", SavedRules()[0]);
+                Assert.Equal("Rt+", SavedRules()[19]);
+            }
+        }
+
         [Fact]
         public void NewRuleFromTheDialogsAndEmptyRulePromptOnce()
         {
@@ -207,7 +235,8 @@ namespace AutoMate.Tests
         {
             using (TestHost host = new TestHost())
             {
-                host.Select(host.Mail("Inbox", "Carol", "Lunch?", m => m.UnRead = false));
+                host.Select(host.Mail("Projects", "Carol", "Lunch?", m => m.UnRead = false));
+                host.Module.Options.RuleSetAge = 4;
                 // Continue on the Smart Add dialog opens the rule dialog, filled from the message.
                 Dialogs.Answer<DlgRuleProperties>(() => Dialogs.Answer<DlgSmartAdd>(host.Module.btnSmartAdd.PerformClick, add =>
                 {
@@ -218,15 +247,16 @@ namespace AutoMate.Tests
                 {
                     Dialogs.Tab(dlg, 2);
                     Dialogs.Check(dlg, "chkMoveTo", true);
-                    Dialogs.PickFolder(() => Dialogs.Click(dlg, "btnMoveFolder_Click"), host.Folder("Projects").EntryID);
+                    Dialogs.PickFolder(() => Dialogs.Click(dlg, "btnMoveFolder_Click"), host.Folder("Newsletters").EntryID);
                     Dialogs.Click(dlg, "btnAddUpdate_Click");
                 });
                 Rules rule = new Rules();
                 Assert.True(rule.LoadAll());
                 Assert.Equal("Lunch?", rule.RuleName);
                 Assert.Equal("carol@x.com", rule.FromAddress);
-                Assert.Equal(0, rule.RuleType);
-                Assert.Equal(host.Folder("Projects").EntryID, rule.EntryIDMove);
+                Assert.Equal(5, rule.RuleType);
+                Assert.Equal(4, rule.MsgAgeID);
+                Assert.Equal(host.Folder("Newsletters").EntryID, rule.EntryIDMove);
             }
         }
 
