@@ -221,10 +221,12 @@ namespace MailStore
 		/// </summary>
 		public void Receive()
 		{
+			if (FileName == null)
+				return;
 			foreach (string[] box in new[] { new[] { ".outgoing", "Sent Items" }, new[] { ".incoming", "Inbox" } })
 			{
 				string file = FileName + box[0];
-				if (FileName == null || !File.Exists(file))
+				if (!File.Exists(file))
 					continue;
 				List<Item> items;
 				using (StreamReader reader = new StreamReader(file))
