@@ -57,6 +57,7 @@ namespace Interop.Outlook
 	public interface _Folders
 	{
 		MAPIFolder Add(string name, object type);
+		MAPIFolder this[object index] { get; }
 	}
 
 	public interface Explorer
@@ -181,9 +182,18 @@ namespace Interop.Outlook
 			get { return new OutlookSelection(Folder.Items.ConvertAll(i => (object)new OutlookMailItem(_ns, i))); }
 		}
 
+		/// <summary>As the client does, refuses a second folder of the same name beside the first.</summary>
 		public MAPIFolder Add(string name, object type)
 		{
+			if (Folder.Folders.Exists(f => f.Name == name))
+				throw new System.Runtime.InteropServices.COMException("Cannot create the folder.");
 			return new OutlookFolder(_ns, _ns.Store.AddFolder(Folder, name));
+		}
+
+		/// <summary>A subfolder by its name.</summary>
+		public MAPIFolder this[object index]
+		{
+			get { return new OutlookFolder(_ns, Folder.Folders.Find(f => f.Name == (string)index)); }
 		}
 	}
 

@@ -7,7 +7,7 @@ namespace AutoMate
 {
     public partial class DlgOptions : Form
     {
-        private bool _cancelled;
+        private bool _cancelled = true;
         private AddinModule _addin;
         private Options _options;
 
@@ -170,10 +170,13 @@ namespace AutoMate
         }
 
         /// <summary>
-        /// Precondition: an item is selected.
+        /// With no item selected (a stored code that no item has), the stored code is kept.
         /// </summary>
-        private int GetSelectedValue(ComboBox cb)
+        private int GetSelectedValue(ComboBox cb, int stored)
         {
+            if (cb.SelectedItem == null)
+                return (stored);
+
             CBWrapper w = (CBWrapper)cb.SelectedItem;
             return (w.val);
         }
@@ -186,9 +189,9 @@ namespace AutoMate
         {
             try
             {
-                _options.RuleAddName = GetSelectedValue(cmbNameRule);
-                _options.RuleSetStatus = GetSelectedValue(cmbSetStatus);
-                _options.RuleSetAge = GetSelectedValue(cmbSetMsgAge);
+                _options.RuleAddName = GetSelectedValue(cmbNameRule, _options.RuleAddName);
+                _options.RuleSetStatus = GetSelectedValue(cmbSetStatus, _options.RuleSetStatus);
+                _options.RuleSetAge = GetSelectedValue(cmbSetMsgAge, _options.RuleSetAge);
 
                 _options.Save();
 

@@ -22,6 +22,10 @@ namespace AutoMate
     /// </summary>
     private bool _checkstate = false;
     /// <summary>
+    /// This is the state of Apply when a row was last clicked, restored with the check state.
+    /// </summary>
+    private bool _applystate = false;
+    /// <summary>
     /// This holds the rule-type descriptions, indexed by RuleType value.
     /// </summary>
     private string[] _ruletypetext;
@@ -185,6 +189,9 @@ namespace AutoMate
         // gives one string to compare against the edited rule.
         rulevalue = item.SubItems[0].Text + item.SubItems[1].Text + item.SubItems[2].Text + item.ImageIndex.ToString();
         long ruleid = (long)item.Tag;
+        // Row moves and checks made before the edit stay pending, so Apply keeps its state (after
+        // a double-click, the state it had before the toggle).
+        bool pending = (sender == this.lstRules) ? this._applystate : this.btnApply.Enabled;
 
         DlgRuleProperties dlg = new DlgRuleProperties(this._addin, ruleid, false);
         dlg.ShowDialog();
@@ -205,11 +212,14 @@ namespace AutoMate
           }
         }
 
-        // This restores the check state recorded by lstRules_Click, undoing a toggle caused by the
-        // double-click that opened the editor. Setting it raises ItemChecked, so Apply is switched
-        // off again on the next line.
-        this.lstRules.Items[index].Checked = this._checkstate;
-        this.btnApply.Enabled = false;
+        // After a double-click this restores the check state recorded by lstRules_Click, undoing
+        // the toggle it caused. Setting it raises ItemChecked, so Apply is set back to what it was
+        // on the next line.
+        if (sender == this.lstRules)
+        {
+          this.lstRules.Items[index].Checked = this._checkstate;
+        }
+        this.btnApply.Enabled = pending;
 
         dlg.Dispose();
       }
@@ -383,6 +393,7 @@ namespace AutoMate
 
       this._addin.RulesExecuting = true;
       RuleEngine rulEng = null;
+      DlgStatus dlgStatus = null;
       // Under Mono the tool strip keeps the mouse while its button's Click runs; released, the
       // status window's Cancel gets the clicks.
       this.tlsMain.Capture = false;
@@ -391,7 +402,6 @@ namespace AutoMate
 	    {	        
         rulEng = new RuleEngine(this._addin);
 
-        DlgStatus dlgStatus = null;
         dlgStatus = new DlgStatus();
         dlgStatus.Total = this.lstRules.SelectedItems.Count;
         dlgStatus.Show();
@@ -475,6 +485,10 @@ namespace AutoMate
       }
       finally
       {
+        if (dlgStatus != null)
+        {
+          dlgStatus.Dispose();
+        }
         rulEng.Dispose();
         this._addin.RulesExecuting = false;
       }
@@ -615,6 +629,7 @@ namespace AutoMate
       {
         // Recording the check state here lets btnModify_Click restore it after a double-click.
         this._checkstate = this.lstRules.SelectedItems[0].Checked;
+        this._applystate = this.btnApply.Enabled;
       }
     }
 
@@ -807,9 +822,13 @@ namespace AutoMate
         this.mnuCheckAll.Enabled = true;
         this.mnuCheckNone.Enabled = true;
 
-        // With several rows selected, only the first selected row's type decides whether Run is
-        // enabled.
-        if (((this.lstRules.SelectedItems[0].ImageIndex <= 2) || (this.lstRules.SelectedItems[0].ImageIndex == 5)))
+        // With several rows selected, Run is enabled only when every selected row's type may run.
+        bool runnable = true;
+        foreach (ListViewItem selected in this.lstRules.SelectedItems)
+        {
+          runnable = runnable && ((selected.ImageIndex <= 2) || (selected.ImageIndex == 5));
+        }
+        if (runnable)
         {
           this.btnRun.Enabled = true;
           this.mnuRun.Enabled = true;

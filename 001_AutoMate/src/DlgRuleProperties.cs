@@ -94,7 +94,7 @@ namespace AutoMate
 		private Outlook.MAPIFolder _inboxFolder;
 		private Outlook.MAPIFolder _sentitemsFolder;
 		private bool _smartadd;
-		private bool _cancelled;
+		private bool _cancelled = true;
 		private long _ruleid;
 		private Rules _rule;
 		private bool _postupdate;
@@ -1093,8 +1093,8 @@ namespace AutoMate
 			}
 
 			// Each Focus call makes the box focused before it validate, which with the binding's
-			// default update mode writes its Text into _rule. Setting Text alone does not reach
-			// the record.
+			// default update mode writes its Text into _rule; the last call validates txtCategory.
+			// Setting Text alone does not reach the record.
 			txtRuleName.Focus();
 			txtFrom.Text = adjustAddress(txtFrom.Text);
 			txtFrom.Focus();
@@ -1104,6 +1104,7 @@ namespace AutoMate
 			txtCc.Focus();
 			txtCategory.Text = adjustAddress(txtCategory.Text);
 			txtCategory.Focus();
+			btnCategory.Focus();
 
 			if(updateRule())
 			{
@@ -1826,7 +1827,7 @@ namespace AutoMate
 		private void ExtractFields()
 		{
 			OutlookItem item=null;
-			Outlook.Explorer explorer;
+			Outlook.Explorer explorer=null;
 			object selectedItem;
 
 			if(_rule == null)
@@ -1850,14 +1851,17 @@ namespace AutoMate
 				}
 				selectedItem = explorer.Selection[1];
 				item = new OutlookItem(_addin.ActiveRDOSession, _olApp, selectedItem);
-				if(explorer != null)
-				{
-					Marshal.ReleaseComObject(explorer);
-				}
 			}
 			catch(Exception)
 			{
 				return;
+			}
+			finally
+			{
+				if(explorer != null)
+				{
+					Marshal.ReleaseComObject(explorer);
+				}
 			}
 
 			switch(_addin.Options.RuleAddName)
@@ -2192,6 +2196,10 @@ namespace AutoMate
 				{
 					parent = (Outlook.MAPIFolder)cur.Parent;
 					path = "\\" + parent.Name + path;
+					if(cur != folder)
+					{
+						Marshal.ReleaseComObject(cur);
+					}
 					cur = parent;
 					cnt++;
 				}
@@ -2201,6 +2209,10 @@ namespace AutoMate
 				}
 			}
 			while(cnt < 20);
+			if(cur != folder)
+			{
+				Marshal.ReleaseComObject(cur);
+			}
 			return path;
 		}
 

@@ -799,7 +799,7 @@ namespace AutoMate
                 {
                     // The From column shows the display name for Exchange entries and the SMTP
                     // address for the rest.
-                    name = ( rfi.AddrType == "EX" ? rfi.FolderName : rfi.SMTP );
+                    name = ( rfi.AddrType == "EX" ? rfi.DisplayName : rfi.SMTP );
                     item = new ListViewItem( new String[3]{ rfi.RuleName, rfi.FolderName, name } );
                     item.Tag = rfi.AgeID;
                     // The icon index follows the same choice as RuleType on save: 2 when both
@@ -821,29 +821,32 @@ namespace AutoMate
             Rules r = null;
             Outlook.MAPIFolder newf = null;
             Outlook.MAPIFolder prior = null;
+            // A row unchecked on the finish page makes neither its folder nor its rule.
+            int row = 0;
             // One by time: Set up folders and rules in order of time
             if ( rbTime.Checked )
             {
-                // Time rules form a chain. The first checked age takes messages from the Inbox,
+                // Time rules form a chain. The first rule made takes messages from the Inbox,
                 // and each later rule takes them from the folder made for the age before it. The
                 // list order of lstTime therefore sets the chain order, and prior must move to
                 // newf after each save.
                 prior = _parent;    // start
                 foreach ( RuleFolderItem rfi in lstTime.CheckedItems )
                 {
+                    if ( !lstRulesFolders.Items[row++].Checked )
+                        continue;
                     // Every new folder is made directly under _parent, not nested under the one
                     // before it. Only the rule sources are chained.
-                    newf = _parent.Folders.Add( rfi.FolderName, 6 );
+                    newf = AddFolder( rfi.FolderName );
                     r = new Rules();
                     r.AddNew();
                     r.RuleName = rfi.RuleName;
                     r.RuleType = 5;
                     r.MsgAgeID = rfi.AgeID;
                     r.MoveAction = true;
-                    // Only "1-Yesterday" is built with First set. If it is unchecked, the first
-                    // rule saved reads from the parent folder picked by the user rather than the
-                    // Inbox.
-                    if (rfi.First)
+                    // Until the first rule is saved, prior is still the parent folder picked by the
+                    // user, so the first rule made reads from the Inbox whichever age it has.
+                    if (prior == _parent)
                     {
                         r.SrcEntryID = _addin.InboxFolder.EntryID;
                         r.SrcStoreID = _addin.InboxFolder.StoreID;
@@ -870,7 +873,9 @@ namespace AutoMate
             {
                 foreach ( RuleFolderItem rfi in lstPeople.CheckedItems )
                 {
-                    newf = _parent.Folders.Add( rfi.FolderName, 6 );
+                    if ( !lstRulesFolders.Items[row++].Checked )
+                        continue;
+                    newf = AddFolder( rfi.FolderName );
                     r = new Rules();
                     r.AddNew();
                     r.RuleName = rfi.RuleName;
@@ -901,6 +906,21 @@ namespace AutoMate
 
         }
         #endregion Interface Event Handlers
+
+        /// <summary>
+        /// Makes a folder under _parent; a folder of that name made by an earlier run is used again.
+        /// </summary>
+        private Outlook.MAPIFolder AddFolder( string name )
+        {
+            try
+            {
+                return _parent.Folders.Add( name, 6 );
+            }
+            catch ( Exception )
+            {
+                return _parent.Folders[name];
+            }
+        }
 
         private void wpgConfigureFolders_CloseFromNext( object sender, Gui.Wizard.PageEventArgs e )
         {
@@ -963,13 +983,10 @@ namespace AutoMate
             tvwPreview.Nodes.Add( "0", _parent.Name, 0 );
             if ( rbTime.Checked )
             {
-                int i = 1;
                 foreach( RuleFolderItem rfi in lstTime.CheckedItems )
                 {
-                    // The counter runs over checked items only. With the first two unchecked,
-                    // "3-One Week Old" shows as "1-3-One Week Old".
-                    tvwPreview.Nodes[0].Nodes.Add( "1", i.ToString() + "-" + rfi.FolderName, 1 );
-                    i++;
+                    // Each folder shows under the name it is made with, "3-One Week Old".
+                    tvwPreview.Nodes[0].Nodes.Add( "1", rfi.FolderName, 1 );
                 }
             }
             else if ( rbPerson.Checked )
@@ -990,11 +1007,9 @@ namespace AutoMate
             tvwPreview.Nodes.Add( "0", _parent.Name, 0 );
             if ( rbTime.Checked )
             {
-                int i = 1;
                 foreach( RuleFolderItem rfi in lstTime.CheckedItems )
                 {
-                    tvwPreview.Nodes[0].Nodes.Add( "1", i.ToString() + "-" + rfi.FolderName, 1 );
-                    i++;
+                    tvwPreview.Nodes[0].Nodes.Add( "1", rfi.FolderName, 1 );
                 }
             }
             else if ( rbPerson.Checked )
@@ -1049,6 +1064,7 @@ namespace AutoMate
                 sel.SubItems[0].Text = dia.RuleName;
                 sel.SubItems[1].Text = dia.FolderName;
             }
+            dia.Dispose();
         }
 
         private void lstRulesFolders_MouseDoubleClick(object sender, MouseEventArgs e)

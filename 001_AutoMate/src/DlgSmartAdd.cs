@@ -75,7 +75,7 @@ namespace AutoMate
 
         private AddinModule _addin = null;
         private Interop.Outlook._Application _olApp = null;
-        private bool _cancelled = false;
+        private bool _cancelled = true;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -863,7 +863,7 @@ namespace AutoMate
         }
 
         /// <summary>
-        /// Starts false, Continue sets it false and Cancel sets it true. Closing the window any
+        /// Starts true, Continue sets it false and Cancel sets it true. Closing the window any
         /// other way leaves the last value in place.
         /// </summary>
         public bool Cancelled

@@ -42,10 +42,16 @@ namespace AutoMate
             // Parent goes through late binding, so a non-null item with no Parent or EntryID
             // member throws here before any field but the type and session is set.
             var olitemFolder = this.Parent;
-            this._rdomail = this._rdoSession.GetMessageFromID(this.EntryID, olitemFolder.StoreID, MAPITypes.MAPI_BEST_ACCESS);
-            // The folder is only needed for its StoreID and is released at once; the item itself
-            // stays referenced until Dispose.
-            Marshal.ReleaseComObject(olitemFolder);
+            try
+            {
+                this._rdomail = this._rdoSession.GetMessageFromID(this.EntryID, olitemFolder.StoreID, MAPITypes.MAPI_BEST_ACCESS);
+            }
+            finally
+            {
+                // The folder is only needed for its StoreID and is released at once; the item
+                // itself stays referenced until Dispose.
+                Marshal.ReleaseComObject(olitemFolder);
+            }
 
             if(m_item is MailItem) this._mailitem = (MailItem)m_item;            
         }
@@ -199,8 +205,8 @@ namespace AutoMate
     {
         get
         {
-            // The type is worked out once and cached; an item matching none of the branches keeps
-            // the enum's default value, and that default is cached too.
+            // The type is worked out once and cached; an item matching none of the branches (a
+            // meeting request, a report) gets a value that is no OlItemType, so it is not mail.
             if (m_isItemTypeInitialized)
                 return m_itemType;
 
@@ -235,6 +241,10 @@ namespace AutoMate
             else if (m_item is DistListItem)
             {
                 m_itemType = OlItemType.olDistributionListItem;
+            }
+            else
+            {
+                m_itemType = (OlItemType)(-1);
             }
 
             m_isItemTypeInitialized = true;            

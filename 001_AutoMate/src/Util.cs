@@ -69,9 +69,9 @@ namespace AutoMate
             ArrayList elements = new ArrayList();
 
             // The separator characters are placed unescaped inside a regex character class. Group
-            // 1 holds the contents of a quoted phrase, and group 2 holds a run of characters that
-            // are not separators.
-            string reg = @"""([^""\\]*[\\.[^""\\]*]*)""|([^" + seperators + "]+)";
+            // 1 holds the contents of a quoted phrase, which may hold backslash-escaped quotes, and
+            // group 2 holds a run of characters that are not separators.
+            string reg = @"""([^""\\]*(?:\\.[^""\\]*)*)""|([^" + seperators + "]+)";
             foreach (Match m in Regex.Matches(text, reg))
             {
                 string they = m.Groups[1].Value;
@@ -137,8 +137,8 @@ namespace AutoMate
 
                 for (int i = 0; i < result.Length; i++)
                 {
-                    // then if it's a standalone space, strip them out
-                    if (result[i].StartsWith(" "))
+                    // then if it's not a quoted term (those begin with the marker), strip the spaces
+                    if (!result[i].StartsWith("\v"))
                     {
 
                         //Trim the results
@@ -148,8 +148,8 @@ namespace AutoMate
                         if (result[i].Length > 0)
                         {
                             result2 = result[i].Split(splitSpaces, StringSplitOptions.RemoveEmptyEntries);
-                            // Pieces that begin with a space are the text that follows a closing
-                            // quote. They are split into separate words.
+                            // Pieces without the marker are the text before the first quote or
+                            // after a closing quote. They are split into separate words.
                             unquoted.AddRange(result2);
                         }
                         

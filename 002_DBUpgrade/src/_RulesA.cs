@@ -66,8 +66,8 @@ namespace DBUpgrade
         }
 
         /// <summary>
-        /// Loads the row through a stored procedure and points at the first row in the table, which
-        /// is only the loaded one if the table was empty before.
+        /// Loads the row through a stored procedure in place of the rows held before, and points at
+        /// it. Returns false when no row has the key.
         /// </summary>
         public virtual bool LoadByPrimaryKey(int RuleID)
         {
@@ -85,6 +85,7 @@ namespace DBUpgrade
 
             OleDbDataAdapter dataAdapter = new OleDbDataAdapter();
             dataAdapter.SelectCommand = selectCommand;
+            dataTable.Clear();
             dataAdapter.Fill(dataTable);
             
             if (dataTable.Rows.Count > 0)

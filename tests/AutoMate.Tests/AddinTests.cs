@@ -79,6 +79,32 @@ namespace AutoMate.Tests
         }
     
         [Fact]
+        public void RuleManagerModifyKeepsPendingChangesAndTheRowsCheckAndIgnoresAClosedDialog()
+        {
+            using (TestHost host = new TestHost())
+            {
+                host.Rule("A", 0, r => { r.SortID = 1; r.Active = false; });
+                host.Rule("B", 0, r => r.SortID = 2);
+                string[] shown = null;
+                Dialogs.Answer<DlgRuleManager>(host.Module.btnRuleManager.PerformClick, mgr =>
+                {
+                    ListView list = Dialogs.Get<ListView>(mgr, "lstRules");
+                    Dialogs.Select(list, 1);
+                    Dialogs.Click(mgr, "lstRules_Click");
+                    // A chosen with the keyboard, moved down, then opened from the menu; its
+                    // dialog is closed with the window's close button after a rename.
+                    Dialogs.Select(list, 0);
+                    Dialogs.Click(mgr, "btnDown_Click");
+                    Dialogs.Answer<DlgRuleProperties>(() => Dialogs.Click(mgr, "mnuModify_Click"), dlg => Dialogs.Type(dlg, "txtRuleName", "Renamed"));
+                    shown = new[] { list.Items[1].Text, list.Items[1].Checked.ToString() };
+                    Dialogs.Click(mgr, "btnOK_Click");
+                });
+                Assert.Equal(new[] { "A", "False" }, shown);
+                Assert.Equal(new[] { "B+", "A-" }, SavedRules());
+            }
+        }
+
+        [Fact]
         public void RuleManagerKeepsTheSortIdOrderPastSixteenRulesUntilAHeaderIsClicked()
         {
             using (TestHost host = new TestHost())
@@ -315,6 +341,38 @@ namespace AutoMate.Tests
         }
 
         [Fact]
+        public void SetupWizardByAgeLeavesUncheckedRowsStartsAtTheInboxAndRunsAgain()
+        {
+            using (TestHost host = new TestHost())
+            {
+                string projects = host.Folder("Projects").EntryID;
+                for (int run = 0; run < 2; run++)
+                {
+                    Dialogs.Answer<DlgSetupWizard>(host.Module.btnSetupWizard.PerformClick, wizard =>
+                    {
+                        Next(wizard);
+                        CheckedListBox ages = Dialogs.Get<CheckedListBox>(wizard, "lstTime");
+                        for (int i = 0; i < ages.Items.Count; i++)
+                            ages.SetItemChecked(i, i >= 1 && i <= 3);
+                        Next(wizard);
+                        Dialogs.PickFolder(() => Dialogs.Click(wizard, "btnParentFolder_Click"), projects);
+                        Next(wizard);
+                        Dialogs.Get<ListView>(wizard, "lstRulesFolders").Items[1].Checked = false;
+                        Assert.Equal(new[] { "Your Folders and Rules have been configured." }, MessageBoxes.Closed(() => Next(wizard)));
+                    });
+                }
+                List<MailStore.Folder> made = host.Folder("Projects").Folders;
+                Assert.Equal(new[] { "Reports", "2-Two days Ago", "4-Two Weeks Old" }, made.ConvertAll(f => f.Name));
+                Rules rule = new Rules();
+                rule.LoadAll();
+                Assert.Equal(4, rule.RowCount);
+                for (int i = 0; i < 4; i++, rule.MoveNext())
+                    Assert.Equal(new object[] { i % 2 == 0 ? host.Folder("Inbox").EntryID : made[1].EntryID, made[i % 2 + 1].EntryID },
+                        new object[] { rule.SrcEntryID, rule.EntryIDMove });
+            }
+        }
+
+        [Fact]
         public void OptionsAreSavedAndReadBack()
         {
             using (TestHost host = new TestHost())
@@ -328,6 +386,16 @@ namespace AutoMate.Tests
                 });
                 Assert.True(host.Module.Options.ManualRules);
                 Assert.Equal(1, host.Module.Options.RuleSetAge);
+
+                // A stored code that no list item has is kept.
+                host.SetOptions(o => o.RuleAddName = 7);
+                Dialogs.Answer<DlgOptions>(host.Module.btnOptions.PerformClick, dlg =>
+                {
+                    Dialogs.Check(dlg, "chkManual", false);
+                    Dialogs.Click(dlg, "btnOK_Click");
+                });
+                Assert.False(host.Module.Options.ManualRules);
+                Assert.Equal(7, host.Module.Options.RuleAddName);
             }
         }
     }

@@ -35,6 +35,7 @@ namespace AutoMate.Tests
             _host.Mail("Inbox", "C", "");
 
             Assert.Equal(new[] { "weekly news letter" }, Preview(r => r.Subject = "\"weekly news\" letter"));
+            Assert.Equal(new[] { "weekly news letter" }, Preview(r => r.Subject = "letter weekly \"news\""));
             Assert.Equal(new[] { "weekly news letter", "news" }, Preview(r => { r.Subject = "news nothing"; r.SubjectClause = 1; }));
             Assert.Equal(new[] { "" }, Preview(r => { r.Subject = "news"; r.SubjectClause = 2; }));
             Assert.Equal(new[] { "" }, Preview(r => r.SubjectClause = 3));
