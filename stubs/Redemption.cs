@@ -382,8 +382,6 @@ namespace Redemption
 		public SafeRecipient get__Item(int index) { return _recipients[index - 1]; }
 	}
 
-	public class SafeContactItem { }
-
 	public class MAPIUtils
 	{
 		private MailStore.Store _store;

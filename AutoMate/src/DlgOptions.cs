@@ -19,9 +19,9 @@ namespace AutoMate
         public DlgOptions(AddinExpress.MSO.ADXAddinModule module)
             : this()
         {
-            // Casting through object compiles for any module, but throws InvalidCastException at
-            // runtime unless module is an AddinModule.
-            _addin = (AddinModule)(object)module;
+            // The module must be this add-in's AddinModule, or the cast throws
+            // InvalidCastException.
+            _addin = (AddinModule)module;
         }
 
         public bool Cancelled
@@ -125,12 +125,12 @@ namespace AutoMate
         /// </summary>
         private void SelectDropdownItem(ComboBox cb, long val)
         {
-            long i = 0;
+            int i = 0;
             foreach (CBWrapper w in cb.Items)
             {
                 if (w.val == val)
                 {
-                    cb.SelectedIndex = (int)i;
+                    cb.SelectedIndex = i;
                     break;
                 }
                 i++;
@@ -139,12 +139,12 @@ namespace AutoMate
 
         private void SelectDropdownItemOpt(ComboBox cb, long id)
         {
-            long i = 0;
+            int i = 0;
             foreach (CBWrapperOpt w in cb.Items)
             {
                 if (w.id == id)
                 {
-                    cb.SelectedIndex = (int)i;
+                    cb.SelectedIndex = i;
                     break;
                 }
                 i++;

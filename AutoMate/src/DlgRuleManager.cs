@@ -68,7 +68,7 @@ namespace AutoMate
       RuleType ruletype = new RuleType();
       ruletype.LoadAll();
       // Each row's position becomes an index into this array. The rule types must load so that row
-      // i holds type i, because RuleType values index it at 176, 181 and 511.
+      // i holds type i, because btnModify_Click and loadRules index it by RuleType value.
       this._ruletypetext = new string[ruletype.RowCount];
       int i = 0;
       do
@@ -185,8 +185,8 @@ namespace AutoMate
       if (item != null)
       {
         int index = item.Index;
-        // ImageIndex holds the rule type (set at 183 and 513). Joining the four visible fields
-        // gives one string to compare against the edited rule.
+        // ImageIndex holds the rule type (set in loadRules and below). Joining the four visible
+        // fields gives one string to compare against the edited rule.
         rulevalue = item.SubItems[0].Text + item.SubItems[1].Text + item.SubItems[2].Text + item.ImageIndex.ToString();
         long ruleid = (long)item.Tag;
         // Row moves and checks made before the edit stay pending, so Apply keeps its state (after
@@ -197,7 +197,7 @@ namespace AutoMate
         dlg.ShowDialog();
         if (!dlg.Cancelled)
         {
-          // This is built in the same field order as rulevalue at 169, so any change to the name,
+          // This is built in the same field order as rulevalue above, so any change to the name,
           // type or folder makes the strings differ.
           newvalue = dlg.BaseRule.RuleName + this._ruletypetext[dlg.BaseRule.RuleType] + dlg.BaseRule.SourceFolder + dlg.BaseRule.RuleType.ToString();
 
@@ -405,7 +405,7 @@ namespace AutoMate
         dlgStatus = new DlgStatus();
         dlgStatus.Total = this.lstRules.SelectedItems.Count;
         dlgStatus.Show();
-        // DoEvents lets the status window paint before the loop starts. The call at 380 lets a
+        // DoEvents lets the status window paint before the loop starts. The call in the loop lets a
         // Cancel click be processed between rules.
         Application.DoEvents();
 

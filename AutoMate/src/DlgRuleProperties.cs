@@ -1036,14 +1036,14 @@ namespace AutoMate
 			// binding has written it back.
 			if(_rule.RuleName.Length == 0)
 			{
-				DialogResult res = MessageBox.Show("A Rule Name is required before saving your changes.",
+				MessageBox.Show("A Rule Name is required before saving your changes.",
 								   "Auto-Mate: Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
 
 			if(!actionsConfigured())
 			{
-				DialogResult res = MessageBox.Show("There are no actions configured for this rule.",
+				MessageBox.Show("There are no actions configured for this rule.",
 								   "Auto-Mate: Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				tabControl1.SelectedTab = tabPage3;
 				return;
@@ -1052,7 +1052,7 @@ namespace AutoMate
 			// A folder counts as the same only when both its entry ID and its store ID match.
 			if(_rule.MoveAction && _rule.EntryIDMove == _rule.SrcEntryID && _rule.StoreIDMove == _rule.SrcStoreID)
 			{
-				DialogResult res = MessageBox.Show("You cannot move messages to the same folder being scanned.",
+				MessageBox.Show("You cannot move messages to the same folder being scanned.",
 								   "Auto-Mate: Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				tabControl1.SelectedTab = tabPage3;
 				return;
@@ -1061,7 +1061,7 @@ namespace AutoMate
 			actionWarnings = actionsVerified();
 			if(actionWarnings.Length > 0)
 			{
-				DialogResult res = MessageBox.Show("Please correct the following problems before saving:\r\n\r\n"
+				MessageBox.Show("Please correct the following problems before saving:\r\n\r\n"
 								   + actionWarnings,
 								   "Auto-Mate: Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				tabControl1.SelectedTab = tabPage3;
@@ -1070,7 +1070,7 @@ namespace AutoMate
 
 			if(!Util.QuotesMatched(_rule.Subject))
 			{
-				DialogResult res = MessageBox.Show("There are unmatched quotes in the Subject text",
+				MessageBox.Show("There are unmatched quotes in the Subject text",
 								   "Auto-Mate: Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				tabControl1.SelectedTab = tabPage2;
 				return;
@@ -1078,7 +1078,7 @@ namespace AutoMate
 
 			if(!Util.QuotesMatched(_rule.Message))
 			{
-				DialogResult res = MessageBox.Show("There are unmatched quotes in the Message text",
+				MessageBox.Show("There are unmatched quotes in the Message text",
 								   "Auto-Mate: Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				tabControl1.SelectedTab = tabPage2;
 				return;
@@ -1086,7 +1086,7 @@ namespace AutoMate
 
 			if(!Util.QuotesMatched(_rule.Header))
 			{
-				DialogResult res = MessageBox.Show("There are unmatched quotes in the Header text",
+				MessageBox.Show("There are unmatched quotes in the Header text",
 								   "Auto-Mate: Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				tabControl1.SelectedTab = tabPage2;
 				return;
@@ -1541,7 +1541,7 @@ namespace AutoMate
 					}
 					else
 					{
-						DialogResult res = MessageBox.Show("Cannot find the source folder. Please re-select it.",
+						MessageBox.Show("Cannot find the source folder. Please re-select it.",
 										   "Auto-Mate: Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					}
 				}
@@ -1578,7 +1578,7 @@ namespace AutoMate
 
 				if((_rule.RuleType == 5) && (_rule.SourceFolder.Length == 0))
 				{
-					DialogResult res = MessageBox.Show("Please select a Source Folder to scan before saving your changes.",
+					MessageBox.Show("Please select a Source Folder to scan before saving your changes.",
 									   "Auto-Mate: Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					tabControl1.SelectedTab = tabPage1;
 					return false;
@@ -1789,7 +1789,7 @@ namespace AutoMate
 		/// </summary>
 		private void SelectDropdownItem(ComboBox cb, long val)
 		{
-			long pos = 0;
+			int pos = 0;
 			bool found = false;
 			CBWrapper cbw;
 
@@ -1798,7 +1798,7 @@ namespace AutoMate
 				cbw = (CBWrapper)item;
 				if(cbw.val == val)
 				{
-					cb.SelectedIndex = (int)pos;
+					cb.SelectedIndex = pos;
 					found = true;
 					break;
 				}
@@ -2085,8 +2085,6 @@ namespace AutoMate
 			SafeRecipients recips=null;
 			SafeRecipient recip=null;
 			AddressEntry aentry=null;
-			Outlook.ContactItem ctct=null;
-			SafeContactItem saffctct=null;
 			string res = "";
 
 			recips = _addin.MapiUtils.AddressBook(null, "Choose a Contact", false, true, 1, null, null, null, this);
@@ -2109,9 +2107,9 @@ namespace AutoMate
 					if(aentry.DisplayType == 0 ||
 						aentry.DisplayType == 1)
 					{
-						if((string)aentry.get_Fields(0x3002001E) == "EX")
+						if((string)aentry.get_Fields(MAPITypes.PR_ADDRTYPE) == "EX")
 						{
-							res += aentry.get_Fields(0x3001001E) + "; ";
+							res += aentry.get_Fields(MAPITypes.PR_DISPLAY_NAME) + "; ";
 						}
 						else
 						{
@@ -2136,14 +2134,6 @@ namespace AutoMate
 			if(aentry != null)
 			{
 				Marshal.ReleaseComObject(aentry);
-			}
-			if(ctct != null)
-			{
-				Marshal.ReleaseComObject(ctct);
-			}
-			if(saffctct != null)
-			{
-				Marshal.ReleaseComObject(saffctct);
 			}
 			return res;
 		}
@@ -2249,11 +2239,11 @@ namespace AutoMate
 		/// </summary>
 		private void txtMessageSize_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			char[] badchars = {'\b','0','1','2','3','4','5','6','7','8','9'};
+			char[] allowedchars = {'\b','0','1','2','3','4','5','6','7','8','9'};
 			string keychar;
 
 			keychar = (e.KeyChar.ToString()).ToUpper();
-			if(keychar.IndexOfAny(badchars)== -1)
+			if(keychar.IndexOfAny(allowedchars)== -1)
 			{
 				e.Handled = true;
 				return;

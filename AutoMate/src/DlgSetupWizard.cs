@@ -914,7 +914,7 @@ namespace AutoMate
         {
             try
             {
-                return _parent.Folders.Add( name, 6 );
+                return _parent.Folders.Add( name, Outlook.OlDefaultFolders.olFolderInbox );
             }
             catch ( Exception )
             {

@@ -110,11 +110,10 @@ namespace AutoMate
             rdomailItem.Send();
             res = true;
         }
-        catch (System.Exception ex)
+        catch (System.Exception)
         {
             // Any failure to create, address or send the forward is swallowed and reported only as
             // false.
-            string x = ex.Message;
         }
         finally
         {
@@ -288,7 +287,7 @@ namespace AutoMate
     {
         get
         {
-            string D3 = "";
+            string toList = "";
 
             try
             {
@@ -296,33 +295,33 @@ namespace AutoMate
                 // give their display name, others their SMTP address.
                 foreach (RDORecipient r in this._rdomail.Recipients)
                 {
-                    if (r.Type == 1)
+                    if (r.Type == MAPITypes.MAPI_TO)
                     {
                         if (r.AddressEntry.Type == "EX")
                         {
-                            D3 += "'" + (r.AddressEntry.Name ?? string.Empty).Replace("'", "''") + "', ";
+                            toList += "'" + (r.AddressEntry.Name ?? string.Empty).Replace("'", "''") + "', ";
                         }
                         else
                         {
-                            D3 += "'" + (r.AddressEntry.SMTPAddress ?? string.Empty).Replace("'", "''") + "', ";
+                            toList += "'" + (r.AddressEntry.SMTPAddress ?? string.Empty).Replace("'", "''") + "', ";
                         }
                     }
                 }
                 // This counts all recipients, not just To ones, so a message with only Cc
-                // recipients leaves D3 empty and Substring throws; the catch then returns "".
+                // recipients leaves toList empty and Substring throws; the catch then returns "".
                 if (this._rdomail.Recipients.Count > 0)
                 {
-                    D3 = D3.Substring(0, D3.Length - 2);
+                    toList = toList.Substring(0, toList.Length - 2);
                 }
             }
-            catch (System.Exception e3)
+            catch (System.Exception)
             {
                 // Any failure while reading recipients yields an empty list rather than a partial
                 // one.
-                D3 = "";
+                toList = "";
             }
 
-            return D3;
+            return toList;
         }
     }
 
@@ -330,51 +329,51 @@ namespace AutoMate
     {
         get
         {
-            string D4 = "";
+            string to = "";
             try
             {
                 foreach (RDORecipient r in this._rdomail.Recipients)
                 {
-                    if (r.Type == 1)
+                    if (r.Type == MAPITypes.MAPI_TO)
                     {
                         // Only the first To recipient is returned; any others are ignored.
-                        D4 = (r.AddressEntry.Type == "EX") ? r.AddressEntry.Name : r.AddressEntry.SMTPAddress;
+                        to = (r.AddressEntry.Type == "EX") ? r.AddressEntry.Name : r.AddressEntry.SMTPAddress;
                         break;
                     }
                 }
             }
-            catch (System.Exception e4)
+            catch (System.Exception)
             {
-                D4 = "";
+                to = "";
             }         
 
-            return D4;
+            return to;
         }
     }
     public string Cc
     {
         get
         {
-            string D5 = "";
+            string cc = "";
             try
             {
                 foreach (RDORecipient r in this._rdomail.Recipients)
                 {
-                    if (r.Type == 2)
+                    if (r.Type == MAPITypes.MAPI_CC)
                     {
                         
                         // Like To, only the first recipient of type 2 (Cc) is returned.
-                        D5 = (r.AddressEntry.Type == "EX") ? r.AddressEntry.Name : r.AddressEntry.SMTPAddress;
+                        cc = (r.AddressEntry.Type == "EX") ? r.AddressEntry.Name : r.AddressEntry.SMTPAddress;
                         break;
                     }
                 }
             }
-            catch (System.Exception e5)
+            catch (System.Exception)
             {
-                D5 = "";
+                cc = "";
             }       
 
-            return D5;
+            return cc;
         }
     }
 
@@ -382,26 +381,26 @@ namespace AutoMate
     {
         get
         {
-            string D6 = "";
+            string from = "";
             try
             {
                 // A sender with a name but no address type falls back to the display name;
                 // Exchange senders also give the name, others the SMTP address.
                 if (this._rdomail.SenderEmailType == null && this._rdomail.SenderName != null)
                 {
-                    D6 = this._rdomail.SenderName;
+                    from = this._rdomail.SenderName;
                 }
                 else
                 {
-                    D6 = (this._rdomail.SenderEmailType == "EX") ? this._rdomail.SenderName : this._rdomail.SenderEmailAddress;
+                    from = (this._rdomail.SenderEmailType == "EX") ? this._rdomail.SenderName : this._rdomail.SenderEmailAddress;
                 }
             }
-            catch (System.Exception e6)
+            catch (System.Exception)
             {
-                D6 = "";
+                from = "";
             }
 
-            return D6;            
+            return from;            
         }
     }
 
@@ -409,8 +408,7 @@ namespace AutoMate
     {
         get
         {
-            DateTime res = this._rdomail.ReceivedTime;
-            return res;            
+            return this._rdomail.ReceivedTime;
         }
     }
 

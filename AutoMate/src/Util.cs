@@ -74,18 +74,18 @@ namespace AutoMate
             string reg = @"""([^""\\]*(?:\\.[^""\\]*)*)""|([^" + seperators + "]+)";
             foreach (Match m in Regex.Matches(text, reg))
             {
-                string they = m.Groups[1].Value;
-                string us = m.Groups[2].Value;
+                string quoted = m.Groups[1].Value;
+                string unquoted = m.Groups[2].Value;
                 // An empty group 2 means the match was a quoted phrase, so the contents of group 1
                 // are added without trimming.
-                if (us != null && us.Length > 0)
+                if (unquoted != null && unquoted.Length > 0)
                 {
-                    us = us.Trim();
-                    elements.Add(us);
+                    unquoted = unquoted.Trim();
+                    elements.Add(unquoted);
                 }
                 else
                 {
-                    elements.Add(they);
+                    elements.Add(quoted);
                 }
             }
 
@@ -101,10 +101,10 @@ namespace AutoMate
             char[] splitQuotes = { '\"' };
             char[] splitSpaces = { ' ', '\t' };
 
-            char DB;
+            char marker;
 
             string[] result = null;
-            string[] result2;
+            string[] words;
 
             bool letter = false;
 
@@ -120,8 +120,8 @@ namespace AutoMate
                         // opening quotes get the marker, because the flag toggles on each quote.
                         // The inserted character is examined on the next pass, but it is not a
                         // quote, so it does not affect the toggling.
-                        DB = Convert.ToChar((int)11);
-                        text = text.Insert(i + 1, @DB.ToString());
+                        marker = Convert.ToChar(11);
+                        text = text.Insert(i + 1, marker.ToString());
                     }
 
                 }
@@ -147,10 +147,10 @@ namespace AutoMate
                         // Then if there's still data, split it into words
                         if (result[i].Length > 0)
                         {
-                            result2 = result[i].Split(splitSpaces, StringSplitOptions.RemoveEmptyEntries);
+                            words = result[i].Split(splitSpaces, StringSplitOptions.RemoveEmptyEntries);
                             // Pieces without the marker are the text before the first quote or
                             // after a closing quote. They are split into separate words.
-                            unquoted.AddRange(result2);
+                            unquoted.AddRange(words);
                         }
                         
                     }

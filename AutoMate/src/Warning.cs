@@ -35,9 +35,8 @@ namespace AutoMate
 					successful = (value == 0 ? false : true);
 				}
 			}
-			catch(Exception ex)
+			catch(Exception)
 			{
-				ex.GetType();
 			}
 
 			return successful;
@@ -49,9 +48,8 @@ namespace AutoMate
 				// Stores 1 as a DWord so IsDisabled can read it back as int.
 				_key.SetValue(_keyval, 1, RegistryValueKind.DWord);
 			}
-			catch(Exception e)
+			catch(Exception)
 			{
-				e.Message.GetType();
 			}
 		}
 	}

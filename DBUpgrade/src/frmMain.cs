@@ -128,7 +128,7 @@ namespace DBUpgrade
                 short ageID = r.MsgAgeID;
                 // Only a message age ID of 13 gives rule type 0; every other value gives 5.
                 // MsgAgeID is also copied unchanged further down.
-                if (ageID == (short)13)
+                if (ageID == 13)
                 {
                     r3.RuleType = 0;
                 }
@@ -163,7 +163,7 @@ namespace DBUpgrade
                 }
 
                 // Active
-                r3.Active = r.Active ? true : false;
+                r3.Active = r.Active;
 
                 // SortID
                 r3.SortID = r.SortID;
