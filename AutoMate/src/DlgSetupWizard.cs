@@ -786,9 +786,8 @@ namespace AutoMate
                 {
                     item = new ListViewItem( new String[2]{ rfi.RuleName, rfi.FolderName } );
                     item.Tag = rfi.AgeID;
-                    // Inside this branch rbTime is checked, so the folder-time icon, index 5, is
-                    // always used.
-                    item.ImageIndex = ( rbTime.Checked ? 5 : 2 );
+                    // The folder-time icon.
+                    item.ImageIndex = 5;
                     item.Checked = true;
                     lstRulesFolders.Items.Add( item );
                 }

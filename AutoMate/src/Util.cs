@@ -106,14 +106,14 @@ namespace AutoMate
             string[] result = null;
             string[] words;
 
-            bool letter = false;
+            bool inQuotes = false;
 
             for (int i = 0; i < text.Length - 1; i++)
             {
                 if (text.Substring(i, 1) == "\"")
                 {
-                    letter = !letter;
-                    if (letter == true)
+                    inQuotes = !inQuotes;
+                    if (inQuotes == true)
                     {
                         // An opening quote is followed by a vertical tab (char 11), which marks
                         // the piece after it as quoted once the text is split on quotes. Only

@@ -32,7 +32,7 @@ namespace AutoMate
 					// type throws on the cast and is caught.
 					int value = (int)_key.GetValue(_keyval,0);
 					// Any nonzero value counts as disabled, not only 1.
-					successful = (value == 0 ? false : true);
+					successful = (value != 0);
 				}
 			}
 			catch(Exception)
